@@ -1,0 +1,30 @@
+using UnityEngine;
+ 
+public class Level_011_Room_Control_04 : Game_Control_Parent {
+	
+	private bool Made;
+	
+	void OnTriggerEnter2D (Collider2D Hero){
+		
+	if (Hero.tag=="Player"&&Made==false){
+			
+	MakeKnight(15.3f,13.5f);
+	
+			
+			
+			for (int i=0;i<=Doors.Length-1;i++){
+	Doors[i].Close=true;
+				}
+	Made=true;
+		}
+	}
+	void Update(){
+	
+	if (Variables.AllEnemies==0&&Made==true){
+	for (int i=0;i<=Doors.Length-1;i++){
+	Doors[i].Open=true;
+			}
+	Destroy(gameObject);
+		}
+	}
+}

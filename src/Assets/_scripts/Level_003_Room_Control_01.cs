@@ -1,0 +1,40 @@
+using UnityEngine;
+
+#pragma warning disable
+
+public class Level_003_Room_Control_01 : Game_Control_Parent {
+
+		bool Made;
+		
+		void OnTriggerEnter2D (Collider2D Hero) {
+		
+			if (Hero.tag == "Player") {
+				
+				if (!Made) {
+				
+					MakeSlime2 (17.1f,13.8f);
+					MakeSlime2 (22.5f,8.8f);
+					MakeSlime2 (17.1f,8.8f);
+					MakeSlime2 (22.5f,13.8f);
+					
+					for (var f = 0; f <= Doors.Length-1; f++) {
+			            Doors[f].Close = true;
+					}
+				
+			        Made = true;
+			    }
+			}
+		}
+		
+		void Update () {
+				
+			if (Variables.AllEnemies == 0 && Made) {
+				
+				for (var f = 0; f <= Doors.Length-1; f++) {
+			         Doors[f].Open = true;
+				}
+				
+				Destroy (gameObject);
+			}
+		}
+	}

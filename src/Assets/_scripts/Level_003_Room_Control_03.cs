@@ -1,0 +1,37 @@
+using UnityEngine;
+
+#pragma warning disable
+
+public class Level_003_Room_Control_03 : Game_Control_Parent {
+
+		bool Made;
+		
+		void OnTriggerEnter2D (Collider2D Hero) {
+		
+			if (Hero.tag == "Player") {
+				
+				if (!Made) {
+				
+					MakeKnight2 (33f,34.7f);
+					
+					for (var f = 0; f <= Doors.Length-1; f++) {
+			            Doors[f].Close = true;
+					}
+				
+			        Made = true;
+			    }
+			}
+		}
+		
+		void Update () {
+				
+			if (Variables.AllEnemies == 0 && Made) {
+				
+				for (var f = 0; f <= Doors.Length-1; f++) {
+			         Doors[f].Open = true;
+				}
+				
+				Destroy (gameObject);
+			}
+		}
+	}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Money : MonoBehaviour {
+
+    public int Amount;
+
+    public void DestroyIt() {
+        Destroy(gameObject);        
+    }    
+
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class Level_002_Room_Control_01 : Game_Control_Parent {
+
+	bool Made = false;
+
+	void OnTriggerEnter2D (Collider2D Hero) {
+		 
+		if (Hero.tag == "Player" && Made == false) {
+
+			MakeWarrior1 (  0f ,  -10.1f    , 1.5f , 1 );
+			MakeWarrior1 (  0f ,  -13.4f    , 1.5f , 1 );
+
+			for (int i = 0;i <= Doors.Length - 1;i ++) {
+				Doors [ i ].Close = true;
+
+			}
+			Made = true;
+
+		}
+
+
+
+	}
+
+
+
+	void Update () {
+
+		if (Variables.AllEnemies == 0 && Made == true) {
+			for (int i = 0;i <= Doors.Length - 1;i ++) {
+				Doors [ i ].Open = true;
+
+			}
+			Destroy ( gameObject );
+		}
+
+
+	} 
+
+
+
+
+}

@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class Level_002_Room_Control_02 : Game_Control_Parent {
+
+	bool Made = false;
+
+	void OnTriggerEnter2D (Collider2D Hero) {
+		
+		if (Hero.tag == "Player" && Made == false) {
+
+			MakeWarrior1 (  9.9f ,  -9.9f      , 1.5f , 1 );
+			MakeWarrior1 (  9.9f , -13.5f    , 1.5f , 1 );
+			MakeSlime1 (  6.7f , -14.8f          );
+			MakeSlime1 (  6.7f ,  -8.5f          );
+			for (int i = 0;i <= Doors.Length - 1;i ++) {
+				Doors [ i ].Close = true;
+
+			}
+			Made = true;
+
+		}
+
+
+
+	}
+
+
+
+	void Update () {
+
+		if (Variables.AllEnemies == 0 && Made == true) {
+			for (int i = 0;i <= Doors.Length - 1;i ++) {
+				Doors [ i ].Open = true;
+
+			}
+			Destroy ( gameObject );
+		}
+
+
+	} 
+
+
+
+
+}

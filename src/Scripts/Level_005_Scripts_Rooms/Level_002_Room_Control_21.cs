@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class Level_002_Room_Control_21 : Game_Control_Parent {
+
+	bool Made = false;
+	
+	void OnTriggerEnter2D (Collider2D Hero) {
+		
+		if (Hero.tag == "Player" && Made == false) {
+
+			MakeSlime1 (  -30.5f ,  31f           );
+			MakeSlime1 (  -32.6f ,  27.3f          );
+			MakeSlime1 (  -28.2f ,  27.3f          );
+			
+			for (int i = 0;i <= Doors.Length - 1;i ++) {
+				Doors [ i ].Close = true;
+
+			}
+			Made = true;
+
+		}
+		
+	}
+	
+	void Update () {
+		
+		if (Variables.AllEnemies == 0 && Made == true) {
+			for (int i = 0;i <= Doors.Length - 1;i ++) {
+				Doors [ i ].Open = true;
+				
+			}
+			Destroy ( gameObject );
+		}
+		
+		
+	} 
+	
+	
+	
+	
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class Level_001_Room_Control_16 : Level_001_Control
+{
+    bool Made = false;
+
+    void OnTriggerEnter2D(Collider2D Hero)
+    {
+        if (Hero.tag == "Player")
+        {
+            if (Made == false)
+            {
+                MakeKnight(-30, -10.8f);
+
+                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                {
+                    Doors[Loop_A].Close = true;
+                }
+
+                Made = true;
+            }
+        }
+    }
+
+    void Update()
+    {
+        if (Variables.AllEnemies == 0)
+        {
+            if (Made == true)
+            {
+                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                {
+                    Doors[Loop_A].Open = true;
+                }
+
+                Destroy(gameObject);
+            }
+        }
+    }
+}
