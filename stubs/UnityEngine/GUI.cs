@@ -1,0 +1,69 @@
+// A stand-in for the Unity engine: immediate-mode GUI calls recorded as data for the host to read
+// (nothing is drawn), GUIStyle and Screen.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class GUIStyleState
+    {
+        public Texture2D background;
+        public Color textColor = Color.black;
+    }
+
+    public class GUIStyle
+    {
+        public int fontSize;
+        public GUIStyleState normal = new GUIStyleState(), hover = new GUIStyleState(), active = new GUIStyleState();
+    }
+
+    public class GUISettings
+    {
+        public Color cursorColor = Color.white;
+    }
+
+    public class GUISkin
+    {
+        public GUISettings settings = new GUISettings();
+    }
+
+    public static class Screen
+    {
+        public static int width = 1280;
+        public static int height = 720;
+    }
+
+    public static class GUI
+    {
+        public class Drawn
+        {
+            public string kind, text;
+            public Rect rect;
+            public override string ToString() { return kind + ": " + text; }
+        }
+
+        public static readonly List<Drawn> drawn = new List<Drawn>();
+        public static GUISkin skin = new GUISkin();
+
+        static void Record(string kind, Rect rect, string text) { drawn.Add(new Drawn { kind = kind, rect = rect, text = text }); }
+
+        public static void Box(Rect rect, string text) { Record("box", rect, text); }
+        public static void Box(Rect rect, string text, GUIStyle style) { Record("box", rect, text); }
+        public static void Label(Rect rect, string text) { Record("label", rect, text); }
+        public static void Label(Rect rect, string text, GUIStyle style) { Record("label", rect, text); }
+
+        public static bool Button(Rect rect, string text) { return Button(rect, text, null); }
+        public static bool Button(Rect rect, string text, GUIStyle style)
+        {
+            Record("button", rect, text);
+            return Input.click.HasValue && rect.Contains(Input.click.Value);
+        }
+
+        public static string TextField(Rect rect, string text, int maxLength, GUIStyle style)
+        {
+            text += Input.typed;
+            if (text.Length > maxLength) text = text.Substring(0, maxLength);
+            Record("field", rect, text);
+            return text;
+        }
+    }
+}
