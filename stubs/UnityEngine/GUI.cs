@@ -60,7 +60,8 @@ namespace UnityEngine
 
         public static string TextField(Rect rect, string text, int maxLength, GUIStyle style)
         {
-            text += Input.typed;
+            foreach (char c in Input.typed)
+                text = c == '\b' ? text.Substring(0, System.Math.Max(0, text.Length - 1)) : text + c;
             if (text.Length > maxLength) text = text.Substring(0, maxLength);
             Record("field", rect, text);
             return text;
