@@ -58,13 +58,14 @@ public static class Build
         return Prefab(o);
     }
 
-    // A being: a body that the 2D physics moves (collider at its feet), with its animation.
+    // A being: a body that the 2D physics moves, its collider at its feet, with its animation.
     public static T Being<T>(string name, string tag, float x, float y, int hp, int speed) where T : Being, new()
     {
         GameObject o = Sprite(name, tag);
         o.transform.position = new Vector3(x, y, y);
         BoxCollider2D box = o.AddComponent<BoxCollider2D>();
-        box.size = new Vector2(0.8f, 0.3f);
+        box.size = new Vector2(0.7f, 0.6f);
+        box.offset = new Vector2(0, 0.3f);
         o.AddComponent<Rigidbody2D>().drag = 3;
         o.AddComponent<Animator>();
         o.AddComponent<AudioSource>();
@@ -84,7 +85,7 @@ public static class Build
     public static Sword Sword(string name, int power)
     {
         GameObject o = Sprite(name, "Weapon");
-        Box(o, 0.2f, true);
+        Box(o, 0.1f, true);
         o.AddComponent<AudioSource>();
         Sword sword = o.AddComponent<Sword>();
         sword.SwordSpeed = 600;
@@ -143,15 +144,26 @@ public static class Build
     static GameObject Enemy<T>(string name, int hp, int speed) where T : Enemy, new()
     {
         T enemy = Being<T>(name, "Enemy", 0, 0, hp, speed);
+        enemy.gameObject.layer = EnemyLayer;
         if (enemy is Enemy_001 knight) knight.collider1 = knight.collider2 = knight.GetComponent<Collider2D>();
         if (enemy is Enemy_002 warrior) warrior.collider1 = warrior.collider2 = warrior.GetComponent<Collider2D>();
         if (enemy is Enemy_000 slime) slime.tag = "Slime";
         return Prefab(enemy.gameObject);
     }
 
+    // The project's collision matrix: enemies' own swords and arrows pass through enemies.
+    const int EnemyLayer = 8, EnemyWeaponLayer = 9;
+
+    static GameObject EnemyWeapon(Component weapon)
+    {
+        weapon.gameObject.layer = EnemyWeaponLayer;
+        return Prefab(weapon.gameObject);
+    }
+
     // A room or level controller with every prefab that Game_Control_Parent spawns from.
     public static T Control<T>(Variables_Container v, Main_Hero hero, int doors = 0) where T : Game_Control_Parent, new()
     {
+        Physics2D.IgnoreLayerCollision(EnemyLayer, EnemyWeaponLayer);
         T c = new GameObject(typeof(T).Name).AddComponent<T>();
         c.Variables = v;
         c.Main_hero = hero != null ? hero.gameObject : null;
@@ -188,16 +200,16 @@ public static class Build
         c.Boss_003 = Enemy<Boss_003>("Boss_003", 50, 0);
         c.Boss_003.tag = "Boss_003";
         c.Appear = Effect("Appear");
-        c.Sword_000 = Prefab(Sword("Sword_000", 1).gameObject);
-        c.Sword_001 = Prefab(Sword("Sword_001", 1).gameObject);
-        c.Sword_002 = Prefab(Sword("Sword_002", 2).gameObject);
-        c.Sword_003 = Prefab(Sword("Sword_003", 3).gameObject);
-        c.Sword_004 = Prefab(Sword("Sword_004", 4).gameObject);
-        c.Bow_000 = Prefab(Bow("Bow_000", 1).gameObject);
-        c.Bow_001 = Prefab(Bow("Bow_001", 1).gameObject);
-        c.Bow_002 = Prefab(Bow("Bow_002", 2).gameObject);
-        c.Bow_003 = Prefab(Bow("Bow_003", 3).gameObject);
-        c.Arrow_000 = Prefab(Arrow(v, 1).gameObject);
+        c.Sword_000 = EnemyWeapon(Sword("Sword_000", 1));
+        c.Sword_001 = EnemyWeapon(Sword("Sword_001", 1));
+        c.Sword_002 = EnemyWeapon(Sword("Sword_002", 2));
+        c.Sword_003 = EnemyWeapon(Sword("Sword_003", 3));
+        c.Sword_004 = EnemyWeapon(Sword("Sword_004", 4));
+        c.Bow_000 = EnemyWeapon(Bow("Bow_000", 1));
+        c.Bow_001 = EnemyWeapon(Bow("Bow_001", 1));
+        c.Bow_002 = EnemyWeapon(Bow("Bow_002", 2));
+        c.Bow_003 = EnemyWeapon(Bow("Bow_003", 3));
+        c.Arrow_000 = EnemyWeapon(Arrow(v, 1));
         c.Doors = new Door[doors];
         for (int d = 0; d < doors; d++) c.Doors[d] = Door(0, 0);
         return c;
@@ -207,6 +219,7 @@ public static class Build
     {
         GameObject o = Sprite("Boss_011", "Enemy");
         Box(o, 0.8f, false);
+        o.AddComponent<Rigidbody2D>();
         o.AddComponent<Animator>();
         o.AddComponent<AudioSource>();
         Boss_011 pillar = o.AddComponent<Boss_011>();

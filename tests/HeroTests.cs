@@ -47,6 +47,7 @@ public class HeroTests
         Enemy_000 slime = Slime(hero.transform.position.x + 1, hero.transform.position.y, 1);
         Engine.Run(0.5f);
         World.Key("space");
+        Engine.Run(0.2f);
         Assert.True(slime.Dead);
         Engine.Run(1.2f);
         Assert.True(slime == null);
@@ -115,11 +116,11 @@ public class HeroTests
         enemySword.transform.position = new Vector3(3, 0, 0);
         Engine.Frame();
         enemySword.SetExist(true);
-        enemySword.transform.position = new Vector3(0.3f, 0, 0);
+        enemySword.transform.position = new Vector3(0.3f, 0.3f, 0);
         Engine.Frame();
         Assert.Equal(1, archerTarget.HP);
 
-        GameObject coin = Object.Instantiate(Build.Coin("Silver_little", 30), new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        GameObject coin = Object.Instantiate(Build.Coin("Silver_little", 30), new Vector3(0, 0.3f, 0), Quaternion.identity) as GameObject;
         Engine.Run(0.1f);
         Assert.Equal(30, Variables_Container.Money);
         Assert.True(coin == null);

@@ -32,6 +32,7 @@ namespace UnityEngine
             GameObject source = original as GameObject ?? ((Component)original).gameObject;
             GameObject clone = new GameObject(source.name + "(Clone)");
             clone.tag = source.tag;
+            clone.layer = source.layer;
             Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             map[source] = clone;
             map[source.transform] = clone.transform;
@@ -94,6 +95,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool isPrefab;
         public string tag = "Untagged";
+        public int layer;
         public Transform transform { get; private set; }
         public GameObject gameObject { get { return this; } }
 
