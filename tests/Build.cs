@@ -66,7 +66,7 @@ public static class Build
         BoxCollider2D box = o.AddComponent<BoxCollider2D>();
         box.size = new Vector2(0.7f, 0.6f);
         box.offset = new Vector2(0, 0.3f);
-        o.AddComponent<Rigidbody2D>().drag = 3;
+        o.AddComponent<Rigidbody2D>().drag = 20;
         o.AddComponent<Animator>();
         o.AddComponent<AudioSource>();
         T being = o.AddComponent<T>();
@@ -119,7 +119,7 @@ public static class Build
 
     public static Main_Hero Hero(Variables_Container v, float x, float y)
     {
-        Main_Hero hero = Being<Main_Hero>("Main_hero", "Player", x, y, 0, 500);
+        Main_Hero hero = Being<Main_Hero>("Main_hero", "Player", x, y, 0, 3000);
         hero.Variables = v;
         hero.sword = Sword("Sword_000", 1);
         hero.sword.anim = hero.anim;
@@ -130,9 +130,9 @@ public static class Build
         return hero;
     }
 
-    public static Follow_and_death Camera(Main_Hero hero, Variables_Container v)
+    public static Follow_and_death Camera(Main_Hero hero, Variables_Container v, GameObject on = null)
     {
-        Follow_and_death camera = new GameObject("Main Camera").AddComponent<Follow_and_death>();
+        Follow_and_death camera = (on ?? new GameObject("Main Camera")).AddComponent<Follow_and_death>();
         camera.Main_hero = hero.gameObject;
         camera.Plane = Plane();
         camera.Money = Sprite("Money");
@@ -167,30 +167,30 @@ public static class Build
         T c = new GameObject(typeof(T).Name).AddComponent<T>();
         c.Variables = v;
         c.Main_hero = hero != null ? hero.gameObject : null;
-        c.Enemy_000 = Enemy<Enemy_000>("Enemy_000", 2, 200);
-        c.Enemy_010 = Enemy<Enemy_000>("Enemy_010", 4, 200);
-        c.Enemy_020 = Enemy<Enemy_000>("Enemy_020", 6, 200);
-        c.Enemy_030 = Enemy<Enemy_000>("Enemy_030", 8, 200);
-        c.Enemy_040 = Enemy<Enemy_000>("Enemy_040", 10, 200);
-        c.Enemy_001 = Enemy<Enemy_001>("Enemy_001", 3, 200);
-        c.Enemy_011 = Enemy<Enemy_001>("Enemy_011", 5, 200);
-        c.Enemy_021 = Enemy<Enemy_001>("Enemy_021", 7, 200);
-        c.Enemy_031 = Enemy<Enemy_001>("Enemy_031", 9, 200);
-        c.Enemy_002 = Enemy<Enemy_002>("Enemy_002", 3, 200);
-        c.Enemy_012 = Enemy<Enemy_002>("Enemy_012", 5, 200);
-        c.Enemy_022 = Enemy<Enemy_002>("Enemy_022", 7, 200);
-        c.Enemy_032 = Enemy<Enemy_002>("Enemy_032", 9, 200);
-        c.Enemy_003 = Enemy<Enemy_003>("Enemy_003", 3, 200);
-        c.Enemy_013 = Enemy<Enemy_003>("Enemy_013", 5, 200);
-        c.Enemy_023 = Enemy<Enemy_003>("Enemy_023", 7, 200);
-        c.Enemy_033 = Enemy<Enemy_003>("Enemy_033", 9, 200);
-        c.Boss_000 = Enemy<Boss_000>("Boss_000", 4, 200);
+        c.Enemy_000 = Enemy<Enemy_000>("Enemy_000", 2, 1500);
+        c.Enemy_010 = Enemy<Enemy_000>("Enemy_010", 4, 1500);
+        c.Enemy_020 = Enemy<Enemy_000>("Enemy_020", 6, 1500);
+        c.Enemy_030 = Enemy<Enemy_000>("Enemy_030", 8, 1500);
+        c.Enemy_040 = Enemy<Enemy_000>("Enemy_040", 10, 1500);
+        c.Enemy_001 = Enemy<Enemy_001>("Enemy_001", 3, 1500);
+        c.Enemy_011 = Enemy<Enemy_001>("Enemy_011", 5, 1500);
+        c.Enemy_021 = Enemy<Enemy_001>("Enemy_021", 7, 1500);
+        c.Enemy_031 = Enemy<Enemy_001>("Enemy_031", 9, 1500);
+        c.Enemy_002 = Enemy<Enemy_002>("Enemy_002", 3, 1500);
+        c.Enemy_012 = Enemy<Enemy_002>("Enemy_012", 5, 1500);
+        c.Enemy_022 = Enemy<Enemy_002>("Enemy_022", 7, 1500);
+        c.Enemy_032 = Enemy<Enemy_002>("Enemy_032", 9, 1500);
+        c.Enemy_003 = Enemy<Enemy_003>("Enemy_003", 3, 1500);
+        c.Enemy_013 = Enemy<Enemy_003>("Enemy_013", 5, 1500);
+        c.Enemy_023 = Enemy<Enemy_003>("Enemy_023", 7, 1500);
+        c.Enemy_033 = Enemy<Enemy_003>("Enemy_033", 9, 1500);
+        c.Boss_000 = Enemy<Boss_000>("Boss_000", 4, 1500);
         c.Boss_000.GetComponent<Boss_000>().WhatMake = 1;
-        c.Boss_010 = Enemy<Boss_000>("Boss_010", 2, 200);
+        c.Boss_010 = Enemy<Boss_000>("Boss_010", 2, 1500);
         c.Boss_010.GetComponent<Boss_000>().WhatMake = 2;
-        c.Boss_020 = Enemy<Boss_000>("Boss_020", 1, 200);
+        c.Boss_020 = Enemy<Boss_000>("Boss_020", 1, 1500);
         c.Boss_020.GetComponent<Boss_000>().WhatMake = 3;
-        c.Boss_030 = Enemy<Enemy_000>("Boss_030", 1, 200);
+        c.Boss_030 = Enemy<Enemy_000>("Boss_030", 1, 1500);
         c.Boss_001 = Enemy<Boss_001>("Boss_001", 400, 0);
         c.Boss_001.GetComponent<Boss_001>().Warp = Effect("Warp");
         c.Boss_011 = Pillar();

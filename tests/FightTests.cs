@@ -204,7 +204,7 @@ public class FightTests
     public void TheFinalBossWalksAtTheHeroTakesHitsAndTeleportsOut()
     {
         Game_Control c = Start(-4, 0);
-        Final_Boss boss = Build.Being<Final_Boss>("Final_Boss", "Enemy", 2, 0, 10003, 300);
+        Final_Boss boss = Build.Being<Final_Boss>("Final_Boss", "Enemy", 2, 0, 10003, 2000);
         boss.Variables = v;
         boss.Warp = Build.Effect("Warp");
         Engine.Run(1.5f);

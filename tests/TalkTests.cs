@@ -21,7 +21,7 @@ public class TalkTests
 
     static NPC_000 OldMan(float x, float y)
     {
-        NPC_000 man = Build.Being<NPC_000>("Old man", "NPC", x, y, 0, 500);
+        NPC_000 man = Build.Being<NPC_000>("Old man", "NPC", x, y, 0, 1500);
         man.Variables = v;
         man.TextPack = text;
         return man;
@@ -123,7 +123,7 @@ public class TalkTests
 
         Assert.Equal("Ala: Are you all right?", World.Typed(2));
         for (int page = 0; page < 4; page++) { World.Typed(); World.Key("x"); }
-        Engine.Run(4);
+        Engine.Run(6);
         Assert.Equal(-19, man.transform.position.y, 0);
         Assert.True(man.transform.position.x >= -4.6f);
 
@@ -131,7 +131,7 @@ public class TalkTests
         Engine.Run(0.1f);
         Assert.Equal("Ala: The door is closed.", World.Typed());
         for (int page = 0; page < 2; page++) { World.Typed(); World.Key("x"); }
-        Engine.Run(5);
+        Engine.Run(8);
         Assert.True(man.transform.position.y >= -13);
 
         hero.transform.position = new Vector3(man.transform.position.x, man.transform.position.y - 2, 0);

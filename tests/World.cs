@@ -60,6 +60,30 @@ public static class World
         return texts;
     }
 
+    // Plays on, reading each dialog whole and closing its pages with 'x', until the scene loads another
+    // or time runs out; gives every page read.
+    public static List<string> PlayThrough(float seconds, System.Func<bool> stop = null)
+    {
+        List<string> pages = new List<string>();
+        for (float t = 0; t < seconds && Loaded.Count == 0 && (stop == null || !stop()); t += 0.1f)
+        {
+            Engine.Run(0.1f);
+            if (Drawn("label").Count == 0 || Variables_Container.Game_Speed != 0) continue;
+            pages.Add(Typed(12));
+            Key("x");
+        }
+        return pages;
+    }
+
+    // Each of these pages read, in this order.
+    public static void Read(List<string> pages, params string[] expected)
+    {
+        int at = 0;
+        foreach (string page in pages)
+            if (at < expected.Length && page == expected[at]) at++;
+        Xunit.Assert.True(at == expected.Length, "not read: " + (at < expected.Length ? expected[at] : "") + " in " + string.Join(" | ", pages));
+    }
+
     // Frames until the typed dialog text is whole.
     public static string Typed(float seconds = 6)
     {

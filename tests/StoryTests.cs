@@ -1,0 +1,86 @@
+using UnityEngine;
+using Xunit;
+
+// J22 the temple, J23 the final level.
+public class StoryTests
+{
+    static Variables_Container v;
+    static Text_Pack_000 text;
+    static Main_Hero hero;
+
+    static void Start(int level, int progress)
+    {
+        World.Start(level);
+        PlayerPrefs.SetString("Name", "Ala");
+        PlayerPrefs.SetInt("HP", 2);
+        PlayerPrefs.SetInt("MAXHP", 8);
+        PlayerPrefs.SetInt("Money", 120);
+        PlayerPrefs.SetInt("Progress", progress);
+        v = Build.Variables();
+        text = Build.TextPack();
+    }
+
+    public static NPC_002 Trainer(Variables_Container v, Text_Pack_000 text, float x, float y)
+    {
+        NPC_002 trainer = Build.Being<NPC_002>("Trainer", "NPC", x, y, 0, 0);
+        trainer.Variables = v;
+        trainer.TextPack = text;
+        trainer.ShopBG = Build.Sprite("ShopBG");
+        trainer.audio1 = trainer.audio2 = trainer.GetComponent<AudioSource>();
+        return trainer;
+    }
+
+    static NPC_000 OldMan(float x, float y)
+    {
+        NPC_000 man = Build.Being<NPC_000>("Old man", "NPC", x, y, 0, 1500);
+        man.Variables = v;
+        man.TextPack = text;
+        return man;
+    }
+
+    [Fact]
+    public void TheIntroPlaysThroughItsDialogsAndTakesTheHeroToTheDungeon()
+    {
+        Start(2, 1);
+        Temple_Control temple = new GameObject("Main Camera").AddComponent<Temple_Control>();
+        hero = Build.Hero(v, 0, -8);
+        Follow_and_death camera = Build.Camera(hero, v, temple.gameObject);
+        Game_Control prefabs = Build.Control<Game_Control>(v, hero);
+        temple.Variables = v;
+        temple.Main_hero = hero.gameObject;
+        temple.Enemy_002 = prefabs.Enemy_002;
+        temple.Sword_000 = prefabs.Sword_000;
+        temple.TextPack = text;
+        temple.npc = OldMan(4, -8).gameObject;
+        temple.Final_Boss = Build.Prefab(FinalBoss().gameObject);
+        temple.Warp = Build.Effect("Warp");
+        temple.ResetOrb = Build.Sprite("Reset orb");
+        temple.Plane = Build.Plane();
+        temple.FolDeath = camera;
+        temple.Npc_002 = Trainer(v, text, 6, 0);
+        temple.Music = new[] { temple.gameObject.AddComponent<AudioSource>(), temple.gameObject.AddComponent<AudioSource>(), temple.gameObject.AddComponent<AudioSource>() };
+        Engine.Frame();
+        Assert.Equal(8, PlayerPrefs.GetInt("HP"));
+        Assert.Equal(8, hero.HP);
+        Assert.True(v.BlockMovement);
+
+        var pages = World.PlayThrough(60, () => !hero.GetComponent<Renderer>().enabled);
+        World.Read(pages, text.Temple_Beginning_000[0], text.Temple_Beginning_000[4], text.Temple_Beginning_001[0],
+            text.Temple_Beginning_002[0], text.Temple_Beginning_003[0], text.Temple_Beginning_004[1]);
+        Assert.True(temple.ResetOrb == null);
+        Assert.False(temple.npc.GetComponent<Renderer>().enabled);
+        Engine.Run(1.5f);
+        Assert.Empty(World.Loaded);
+        Engine.Run(1);
+        Assert.Equal(new[] { 3 }, World.Loaded);
+    }
+
+    static Final_Boss FinalBoss()
+    {
+        Final_Boss boss = Build.Being<Final_Boss>("Final_Boss", "Enemy", 0, 2, 10001, 2000);
+        boss.Power = 1;
+        boss.Variables = v;
+        boss.Warp = Build.Effect("Warp");
+        return boss;
+    }
+}
