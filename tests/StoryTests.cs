@@ -38,10 +38,9 @@ public class StoryTests
         return man;
     }
 
-    [Fact]
-    public void TheIntroPlaysThroughItsDialogsAndTakesTheHeroToTheDungeon()
+    static Temple_Control Temple(int progress)
     {
-        Start(2, 1);
+        Start(2, progress);
         Temple_Control temple = new GameObject("Main Camera").AddComponent<Temple_Control>();
         hero = Build.Hero(v, 0, -8);
         Follow_and_death camera = Build.Camera(hero, v, temple.gameObject);
@@ -59,6 +58,13 @@ public class StoryTests
         temple.FolDeath = camera;
         temple.Npc_002 = Trainer(v, text, 6, 0);
         temple.Music = new[] { temple.gameObject.AddComponent<AudioSource>(), temple.gameObject.AddComponent<AudioSource>(), temple.gameObject.AddComponent<AudioSource>() };
+        return temple;
+    }
+
+    [Fact]
+    public void TheIntroPlaysThroughItsDialogsAndTakesTheHeroToTheDungeon()
+    {
+        Temple_Control temple = Temple(1);
         Engine.Frame();
         Assert.Equal(8, PlayerPrefs.GetInt("HP"));
         Assert.Equal(8, hero.HP);
@@ -73,6 +79,58 @@ public class StoryTests
         Assert.Empty(World.Loaded);
         Engine.Run(1);
         Assert.Equal(new[] { 3 }, World.Loaded);
+    }
+
+    [Fact]
+    public void BackInTheTempleTheOldManTellsOfTheTrialsThenHelpsWithTheControls()
+    {
+        Temple_Control temple = Temple(2);
+        Engine.Frame();
+        Assert.Equal(120, Variables_Container.Money);
+        Assert.False(temple.ResetOrb.GetComponent<Renderer>().enabled);
+        Assert.Equal(hero.transform.position.x + 2, temple.npc.transform.position.x, 3);
+        World.Read(World.PlayThrough(20, () => PlayerPrefs.GetInt("Progress") == 3 && Variables_Container.Game_Speed == 1),
+            text.Temple_Later_000[0], text.Temple_Later_000[5]);
+        hero.transform.position = temple.npc.transform.position + new Vector3(-0.5f, 0, 0);
+        Engine.Run(0.2f);
+        World.Key("x");
+        Assert.Equal(text.Controls[0], World.Typed(12));
+    }
+
+    [Fact]
+    public void TheFinalLevelFightsTheThiefThenAsksAtTheOrbAndEndsTheWorld()
+    {
+        Start(5, 11);
+        Level_005_Control level = Build.Control<Level_005_Control>(v, null);
+        hero = Build.Hero(v, 0, -5);
+        level.Main_hero = hero.gameObject;
+        Final_Boss boss = FinalBoss();
+        level.FB = boss.gameObject;
+        level.NpcScript = new GameObject("Dialog").AddComponent<NPC>();
+        level.NpcScript.TextPack = text;
+        level.Boss = level.destroy = level.Earthquake = level.gameObject.AddComponent<AudioSource>();
+        level.ResetOrb = Build.Prefab(Build.Sprite("Reset orb"));
+        level.Plane = Build.Plane();
+        level.OldMan = Build.Prefab(OldMan(0, 0).gameObject);
+        Engine.Frame();
+        Assert.False(boss.enabled);
+        World.Read(World.PlayThrough(20, () => boss.enabled), text.Final_Boss[0], text.Final_Boss[3]);
+        Assert.False(v.BlockMovement);
+        for (int swing = 0; swing < 10 && boss.HP > 10000; swing++)
+        {
+            hero.transform.position = boss.transform.position + new Vector3(0, -1, 0);
+            hero.Turn(2);
+            World.Key("space");
+            Engine.Run(0.5f);
+        }
+        World.Read(World.PlayThrough(20, () => World.Drawn("button").Contains("Yes")), text.After_Final_Boss_000[0], text.After_Final_Boss_001[0]);
+        Assert.False(boss.enabled);
+        Assert.False(boss.GetComponent<Renderer>().enabled);
+        World.Click("No");
+        Assert.Equal(text.After_Final_Boss_002[0], World.Typed(6));
+        Assert.True(World.Click("Yes"));
+        World.Read(World.PlayThrough(40), text.After_Final_Boss_003[0], text.After_Final_Boss_004[0], text.After_Final_Boss_004[3]);
+        Assert.Equal(new[] { 13 }, World.Loaded);
     }
 
     static Final_Boss FinalBoss()
