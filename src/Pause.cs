@@ -102,6 +102,7 @@ public class Pause : MonoBehaviour {
 	}
 	void Leave()
 	{
+			wait = 0;
 			gui = false;
 			Variables_Container.Game_Speed = 1;
 			LetterNumber = 0;

@@ -4,9 +4,9 @@ using Xunit;
 // J22 the temple, J23 the final level.
 public class StoryTests
 {
-    static Variables_Container v;
-    static Text_Pack_000 text;
-    static Main_Hero hero;
+    public static Variables_Container v;
+    public static Text_Pack_000 text;
+    public static Main_Hero hero;
 
     static void Start(int level, int progress)
     {
@@ -38,7 +38,7 @@ public class StoryTests
         return man;
     }
 
-    static Temple_Control Temple(int progress)
+    public static Temple_Control Temple(int progress)
     {
         Start(2, progress);
         Temple_Control temple = new GameObject("Main Camera").AddComponent<Temple_Control>();
