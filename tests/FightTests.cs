@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // J8–J16: enemies and bosses, spawned through Game_Control_Parent as the rooms spawn them.
-public class FightTests
+public class FightTests : GameTest
 {
     static Variables_Container v;
     static Main_Hero hero;

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // J5 hero, J6 HUD and camera, J7 weapons.
-public class HeroTests
+public class HeroTests : GameTest
 {
     static Variables_Container v;
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // J25 shop, J26 trainer, J27 inventory, J28 chest, J29 save point, J30 heal, J31 pause, J32 crystal.
-public class InteractionTests
+public class InteractionTests : GameTest
 {
     static Variables_Container v;
     static Text_Pack_000 text;
@@ -206,7 +206,10 @@ public class InteractionTests
     {
         Start(3);
         Follow_and_death camera = Build.Camera(hero, v);
-        HP_Restore heal = Build.Being<NPC_000>("Old man", "NPC", 0.5f, 0, 0, 0).gameObject.AddComponent<HP_Restore>();
+        NPC_000 man = Build.Being<NPC_000>("Old man", "NPC", 0.5f, 0, 0, 0);
+        man.Variables = v;
+        man.BlockTalk = true;
+        HP_Restore heal = man.gameObject.AddComponent<HP_Restore>();
         heal.TextPack = text;
         heal.Variables = v;
         heal.MainHero = hero.gameObject;

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // J17 room fights, J18 boss doors, J19 boss rooms, J20 level entry and stairs.
-public class LevelTests
+public class LevelTests : GameTest
 {
     static Variables_Container v;
     static Main_Hero hero;

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // J22 the temple, J23 the final level.
-public class StoryTests
+public class StoryTests : GameTest
 {
     public static Variables_Container v;
     public static Text_Pack_000 text;

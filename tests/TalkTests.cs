@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // J24 dialogs and talking, J21 the tutorial dungeon with the old man.
-public class TalkTests
+public class TalkTests : GameTest
 {
     static Variables_Container v;
     static Text_Pack_000 text;

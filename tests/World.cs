@@ -3,6 +3,12 @@ using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
+// Every test fails on an exception that a game script threw inside a frame (the engine logs it and goes on).
+public class GameTest : System.IDisposable
+{
+    public void Dispose() { Xunit.Assert.Empty(Engine.errors); }
+}
+
 // What the tests share: a fresh engine, keys and clicks as a player gives them, and what OnGUI drew.
 public static class World
 {
