@@ -46,12 +46,9 @@ namespace UnityEngine
 
         static void Record(string kind, Rect rect, string text) { drawn.Add(new Drawn { kind = kind, rect = rect, text = text }); }
 
-        public static void Box(Rect rect, string text) { Record("box", rect, text); }
         public static void Box(Rect rect, string text, GUIStyle style) { Record("box", rect, text); }
-        public static void Label(Rect rect, string text) { Record("label", rect, text); }
         public static void Label(Rect rect, string text, GUIStyle style) { Record("label", rect, text); }
 
-        public static bool Button(Rect rect, string text) { return Button(rect, text, null); }
         public static bool Button(Rect rect, string text, GUIStyle style)
         {
             Record("button", rect, text);

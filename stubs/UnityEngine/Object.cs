@@ -24,10 +24,7 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is Object o ? this == o : other == null && IsNull(this); }
         public override int GetHashCode() { return base.GetHashCode(); }
 
-        public static Object Instantiate(Object original) { return Instantiate(original, Vector3.zero, Quaternion.identity, false); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate(original, position, rotation, true); }
-
-        static Object Instantiate(Object original, Vector3 position, Quaternion rotation, bool placed)
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             GameObject source = original as GameObject ?? ((Component)original).gameObject;
             GameObject clone = new GameObject(source.name + "(Clone)");
@@ -46,8 +43,8 @@ namespace UnityEngine
             foreach (Component c in source.components)
                 CopyFields(c, (Component)map[c], map);
             clone.transform.localScale = source.transform.localScale;
-            clone.transform.position = placed ? position : source.transform.position;
-            clone.transform.rotation = placed ? rotation : source.transform.rotation;
+            clone.transform.position = position;
+            clone.transform.rotation = rotation;
             foreach (Component c in clone.components)
                 if (c is MonoBehaviour b) Engine.Awake(b);
             return original is GameObject ? clone : (Object)map[original];
