@@ -38,7 +38,6 @@ namespace UnityEngine
         {
             public string kind, text;
             public Rect rect;
-            public override string ToString() { return kind + ": " + text; }
         }
 
         public static readonly List<Drawn> drawn = new List<Drawn>();
