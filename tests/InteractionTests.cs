@@ -54,6 +54,8 @@ public class InteractionTests : GameTest
         World.Key("escape");
         Assert.False(v.BlockMovement);
         Assert.DoesNotContain("Buy", World.Drawn("button"));
+        TalkAndClose();
+        Assert.Contains("Bow", World.Drawn("button"));
     }
 
     [Fact]

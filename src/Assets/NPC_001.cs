@@ -77,6 +77,7 @@ void Update () {
         WhichText = TextPack.Temple_Welcome;
         if (gui && !Shop) {
             BowSwordState = false;
+            BowSword.normal.background = SwordTex; BowSword.hover.background = SwordTexHover; BowSwordText = TextPack.BowStr;
             ResetButtons (Page);
             Shop = true;
         }
