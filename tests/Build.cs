@@ -58,14 +58,15 @@ public static class Build
         return Prefab(o);
     }
 
-    // A being: a body that the 2D physics moves, its collider at its feet, with its animation.
-    public static T Being<T>(string name, string tag, float x, float y, int hp, int speed) where T : Being, new()
+    // A being: a body that the 2D physics moves, its collider from its feet up to its height
+    // (the game's Height: 2 for people, 1 for slimes), with its animation.
+    public static T Being<T>(string name, string tag, float x, float y, int hp, int speed, float height = 2) where T : Being, new()
     {
         GameObject o = Sprite(name, tag);
         o.transform.position = new Vector3(x, y, y);
         BoxCollider2D box = o.AddComponent<BoxCollider2D>();
-        box.size = new Vector2(0.7f, 0.6f);
-        box.offset = new Vector2(0, 0.3f);
+        box.size = new Vector2(0.7f, height);
+        box.offset = new Vector2(0, height / 2);
         o.AddComponent<Rigidbody2D>().drag = 20;
         o.AddComponent<Animator>();
         o.AddComponent<AudioSource>();
@@ -143,7 +144,7 @@ public static class Build
 
     static GameObject Enemy<T>(string name, int hp, int speed) where T : Enemy, new()
     {
-        T enemy = Being<T>(name, "Enemy", 0, 0, hp, speed);
+        T enemy = Being<T>(name, "Enemy", 0, 0, hp, speed, typeof(T) == typeof(Enemy_000) || typeof(T) == typeof(Boss_000) ? 1 : 2);
         enemy.gameObject.layer = EnemyLayer;
         if (enemy is Enemy_001 knight) knight.collider1 = knight.collider2 = knight.GetComponent<Collider2D>();
         if (enemy is Enemy_002 warrior) warrior.collider1 = warrior.collider2 = warrior.GetComponent<Collider2D>();

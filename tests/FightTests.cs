@@ -109,6 +109,12 @@ public class FightTests : GameTest
         Engine.Run(1.2f);
         Assert.True(archer == null);
         Assert.True(bow == null);
+
+        int hp = hero.HP;
+        c.MakeArcher(-4, 3, 2);
+        Engine.Run(4);
+        Assert.Equal(0, c.CreatedEnemy.transform.position.y, 0);
+        Assert.True(hero.HP < hp);
     }
 
     [Fact]
