@@ -28,6 +28,7 @@ public class HP_Restore : Objects {
         if (Input.GetKeyUp("x")) {
             if (Mathf.Sqrt(Mathf.Pow(Variables.X - transform.position.x, 2) + Mathf.Pow(Variables.Y - transform.position.y, 2)) < 1 && time2>=0.1f) {
                 gui = true;
+                time2 = 0;
                 MainHero.GetComponent<Main_Hero>().MaxHp -= 2;
                 MainHero.GetComponent<Main_Hero>().HP = MainHero.GetComponent<Main_Hero>().MaxHp;
                 FolDeath.Reload();

@@ -223,6 +223,12 @@ public class InteractionTests : GameTest
         Assert.Equal(6, hero.MaxHp);
         Assert.Equal(3, Engine.Objects().FindAll(o => o.name == "Full(Clone)").Count);
         Assert.Equal("Your health has been restored", World.Typed(3));
+        // 'x' closes the text without healing again: the HUD is not rebuilt.
+        GameObject orb = Engine.Objects().Find(o => o.name == "Full(Clone)");
+        World.Key("x");
+        Engine.Frame();
+        Assert.DoesNotContain("Your health has been restored", World.Drawn("label"));
+        Assert.True(orb != null);
     }
 
     [Fact]
