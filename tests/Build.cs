@@ -77,7 +77,7 @@ public static class Build
         if (being is Enemy enemy)
         {
             enemy.HitSound = enemy.DieSound = o.GetComponent<AudioSource>();
-            enemy.Money = Coin("Bronze_little");
+            enemy.Money = Coin("Bronze_little", 0);
             enemy.Disappear = Effect("Disappear");
         }
         return being;
@@ -227,7 +227,7 @@ public static class Build
         pillar.HP = 100;
         pillar.anim = o.AddComponent<Being_animation>();
         pillar.HitSound = pillar.DieSound = o.GetComponent<AudioSource>();
-        pillar.Money = Coin("Bronze_little");
+        pillar.Money = Coin("Bronze_little", 0);
         pillar.Disappear = Effect("Disappear");
         return Prefab(o);
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -27,6 +28,15 @@ public class FightTests : GameTest
         Engine.Run(0.15f);
     }
 
+    // Each coin dropped carries the amount its name gives (the prefab's own is 0), and the prefab keeps 0.
+    static void CoinsCarryTheirAmount(GameObject coinPrefab)
+    {
+        List<GameObject> coins = Engine.Objects().FindAll(o => o.GetComponent<Money>() != null);
+        Assert.NotEmpty(coins);
+        foreach (GameObject coin in coins) Assert.InRange(coin.GetComponent<Money>().Amount, 1, 4);
+        Assert.Equal(0, coinPrefab.GetComponent<Money>().Amount);
+    }
+
     [Fact]
     public void ASlimeAppearsWandersBlinksWhenHitAndDropsACoinWhenKilled()
     {
@@ -49,12 +59,10 @@ public class FightTests : GameTest
         SlashAt(slime);
         Assert.True(slime.GetComponent<Enemy_000>().Dead);
         Assert.Equal("Disappear(Clone)", slime.GetComponent<Enemy_000>().Disappear.name);
-        GameObject coin = Engine.Objects().Find(o => o.name == "Bronze_little(Clone)");
-        Assert.InRange(coin.GetComponent<Money>().Amount, 1, 4);
+        CoinsCarryTheirAmount(c.Enemy_000.GetComponent<Enemy>().Money);
         Engine.Run(1);
         Assert.Equal(0, v.AllEnemies);
         Assert.True(slime == null);
-        Assert.InRange(c.Enemy_000.GetComponent<Enemy_000>().Money.GetComponent<Money>().Amount, 1, 4);
     }
 
     [Fact]
@@ -66,7 +74,9 @@ public class FightTests : GameTest
         Engine.Run(4);
         Assert.True(knight.transform.position.x < 1.5f);
         Assert.True(hero.HP < 40);
-        knight.GetComponent<Enemy_001>().HP = 0;
+        hero.sword.Power = 3;
+        SlashAt(knight);
+        CoinsCarryTheirAmount(c.Enemy_001.GetComponent<Enemy>().Money);
         Engine.Run(1.2f);
         Assert.True(knight == null);
         Assert.True(sword == null);
@@ -151,8 +161,10 @@ public class FightTests : GameTest
         Assert.Equal(4, Engine.Objects().FindAll(o => o.name == "Enemy_010(Clone)").Count);
 
         hero.sword.Power = 100;
+        pillars[0].GetComponent<Boss_011>().Mode = true;
         foreach (GameObject pillar in pillars) SlashAt(pillar);
         Assert.Equal(0, v.WorkingPillars);
+        CoinsCarryTheirAmount(c.Boss_011.GetComponent<Boss_011>().Money);
         Engine.Run(1.5f);
         Assert.Equal(-11.6f, mage.transform.position.x, 1);
         Assert.Empty(Engine.Objects().FindAll(o => o.name == "Enemy_010(Clone)"));
@@ -179,6 +191,7 @@ public class FightTests : GameTest
         Vector3 was = head.transform.position;
         Engine.Run(1.2f);
         Assert.True(head.LeftHand == null && head.RightHand == null);
+        CoinsCarryTheirAmount(c.Boss_012.GetComponent<Enemy>().Money);
         Assert.True(head.transform.position.y < was.y - 1);
     }
 

@@ -141,8 +141,9 @@ public class Boss_011 : Being {
 				if(Mode) {
 					Disappear = Instantiate(Disappear, new Vector3(
 						transform.position.x, transform.position.y + Height / 2, transform.position.z - 0.0001f), Quaternion.identity) as GameObject;
-					Instantiate(Money, new Vector3( 
-						transform.position.x, transform.position.y + Height / 4, transform.position.z), Quaternion.identity);
+					Money = Instantiate(Money, new Vector3( 
+						transform.position.x, transform.position.y + Height / 4, transform.position.z), Quaternion.identity) as GameObject;
+					Money.name = Money.name.Replace("(Clone)", string.Empty);
 				}
 				
 				DieSound.Play();
@@ -165,8 +166,9 @@ public class Boss_011 : Being {
 				if(Mode) {
 					Disappear = Instantiate(Disappear, new Vector3(
 						transform.position.x, transform.position.y + Height / 2, transform.position.z - 0.0001f), Quaternion.identity) as GameObject;
-					Instantiate(Money, new Vector3( 
-						transform.position.x, transform.position.y + Height / 4, transform.position.z), Quaternion.identity);
+					Money = Instantiate(Money, new Vector3( 
+						transform.position.x, transform.position.y + Height / 4, transform.position.z), Quaternion.identity) as GameObject;
+					Money.name = Money.name.Replace("(Clone)", string.Empty);
 				}
 				
 				DieSound.Play();

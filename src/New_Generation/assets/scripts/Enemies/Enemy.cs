@@ -82,8 +82,9 @@ public class Enemy : Being {
 		else if(!MakeDisOnce){
 			Disappear = Instantiate(Disappear, new Vector3(
 				transform.position.x, transform.position.y + Height / 2, transform.position.z - 0.0001f), Quaternion.identity) as GameObject;
-			Instantiate(Money, new Vector3( 
-				transform.position.x, transform.position.y + Height / 4, transform.position.z), Quaternion.identity);
+			Money = Instantiate(Money, new Vector3( 
+				transform.position.x, transform.position.y + Height / 4, transform.position.z), Quaternion.identity) as GameObject;
+			Money.name = Money.name.Replace("(Clone)", string.Empty);
 
 			DieSound.Play();
 					
