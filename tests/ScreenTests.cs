@@ -68,6 +68,9 @@ public class ScreenTests : GameTest
         Engine.Frame();
         Engine.Frame();
         Assert.Equal(0, PlayerPrefs.GetInt("Language"));
+        Text_Pack_000 text = Engine.Objects().Find(o => o.name == "Text Pack").GetComponent<Text_Pack_000>();
+        foreach (string[] pages in new[] { text.Temple_Later_000, text.Temple_Later_003 })
+            Assert.StartsWith("Old man:", pages[pages.Length - 1]);
         World.Click("Continue");
         Assert.Equal(new[] { 2 }, World.Loaded);
         Scenes.Build(0);

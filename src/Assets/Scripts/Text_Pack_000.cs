@@ -175,6 +175,9 @@ public class Text_Pack_000 : MonoBehaviour {
 	
 	public void Change () {
 		if (PlayerPrefs.GetInt("Language") == 0) {
+			Temple_Later_000 = new string[6];
+			Temple_Later_003 = new string[5];
+			
 			PriceStr = "Price";
 			BowStr = "Bow";
 			SwordStr = "Sword";
