@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// J8–J16: enemies and bosses, spawned through Game_Control_Parent as the rooms spawn them.
+// Enemies and bosses, spawned through Game_Control_Parent as the rooms spawn them.
 public class FightTests : GameTest
 {
     static Variables_Container v;

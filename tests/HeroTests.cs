@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// J5 hero, J6 HUD and camera, J7 weapons.
+// The hero, the HUD and camera, the weapons.
 public class HeroTests : GameTest
 {
     static Variables_Container v;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J25 shop, J26 trainer, J27 inventory, J28 chest, J29 save point, J30 heal, J31 pause, J32 crystal.
+// The shop, trainer, inventory, chest, save point, heal, pause and crystal.
 public class InteractionTests : GameTest
 {
     static Variables_Container v;

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// J17 room fights, J18 boss doors, J19 boss rooms, J20 level entry and stairs.
+// Room fights, boss doors, boss rooms, level entry and stairs.
 public class LevelTests : GameTest
 {
     static Variables_Container v;

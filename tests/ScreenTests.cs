@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J1–J4: the screen scenes, built as the start builds them.
+// The screen scenes, built as the start builds them.
 public class ScreenTests : GameTest
 {
     static void Open(int level)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J22 the temple, J23 the final level.
+// The temple and the final level.
 public class StoryTests : GameTest
 {
     public static Variables_Container v;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J24 dialogs and talking, J21 the tutorial dungeon with the old man.
+// Dialogs and talking, and the tutorial dungeon with the old man.
 public class TalkTests : GameTest
 {
     static Variables_Container v;
