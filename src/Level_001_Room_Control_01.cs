@@ -17,9 +17,9 @@ public class Level_001_Room_Control_01 : Level_001_Control
                 MakeSlime(4, -23.5f);
                 MakeSlime(7.85f, -23.5f);
 
-                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                for (int i = 0; i <= Doors.Length - 1; i++)
                 {
-                    Doors[Loop_A].Close = true;
+                    Doors[i].Close = true;
                 }
 
                 Made = true;
@@ -33,9 +33,9 @@ public class Level_001_Room_Control_01 : Level_001_Control
         {
             if (Made == true)
             {
-                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                for (int i = 0; i <= Doors.Length - 1; i++)
                 {
-                    Doors[Loop_A].Open = true;
+                    Doors[i].Open = true;
                 }
 
                 Destroy(gameObject);

@@ -14,9 +14,9 @@ public class Level_001_Room_Control_02 : Level_001_Control
                 MakeWarrior(3.4f, -5.7f, 1.4f, 4);
                 MakeSlime(5.6f, -8);
 
-                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                for (int i = 0; i <= Doors.Length - 1; i++)
                 {
-                    Doors[Loop_A].Close = true;
+                    Doors[i].Close = true;
                 }
 
                 Made = true;
@@ -30,9 +30,9 @@ public class Level_001_Room_Control_02 : Level_001_Control
         {
             if (Made == true)
             {
-                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                for (int i = 0; i <= Doors.Length - 1; i++)
                 {
-                    Doors[Loop_A].Open = true;
+                    Doors[i].Open = true;
                 }
 
                 Destroy(gameObject);

@@ -44,9 +44,9 @@ public class Level_001_Room_Control_03 : Level_001_Control
                 MakeWarrior(22, -4, 5.5f, 3);
                 MakeWarrior(43.7f, -8, 5.5f, 1);
 
-                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                for (int i = 0; i <= Doors.Length - 1; i++)
                 {
-                    Doors[Loop_A].Close = true;
+                    Doors[i].Close = true;
                 }
 
                 Made = true;
@@ -60,9 +60,9 @@ public class Level_001_Room_Control_03 : Level_001_Control
         {
             if (Made == true)
             {
-                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                for (int i = 0; i <= Doors.Length - 1; i++)
                 {
-                    Doors[Loop_A].Open = true;
+                    Doors[i].Open = true;
                 }
 
                 Destroy(gameObject);

@@ -35,9 +35,9 @@ public class Level_001_Room_Control_05 : Level_001_Control
                 MakeSlime(-13.5f, 16.5f);
                 MakeSlime(-13.5f, 21.1f);
 
-                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                for (int i = 0; i <= Doors.Length - 1; i++)
                 {
-                    Doors[Loop_A].Close = true;
+                    Doors[i].Close = true;
                 }
 
                 Made = true;
@@ -51,9 +51,9 @@ public class Level_001_Room_Control_05 : Level_001_Control
         {
             if (Made == true)
             {
-                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                for (int i = 0; i <= Doors.Length - 1; i++)
                 {
-                    Doors[Loop_A].Open = true;
+                    Doors[i].Open = true;
                 }
 
                 Destroy(gameObject);

@@ -19,9 +19,9 @@ public class Level_001_Room_Control_09 : Level_001_Control
                 MakeSlime(-9, -21.5f);
                 MakeSlime(-4.5f, -24.5f);
 
-                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                for (int i = 0; i <= Doors.Length - 1; i++)
                 {
-                    Doors[Loop_A].Close = true;
+                    Doors[i].Close = true;
                 }
 
                 Made = true;
@@ -35,9 +35,9 @@ public class Level_001_Room_Control_09 : Level_001_Control
         {
             if (Made == true)
             {
-                for (int Loop_A = 0; Loop_A <= Doors.Length - 1; Loop_A++)
+                for (int i = 0; i <= Doors.Length - 1; i++)
                 {
-                    Doors[Loop_A].Open = true;
+                    Doors[i].Open = true;
                 }
 
                 Destroy(gameObject);

@@ -23,8 +23,8 @@ public class Level_002_Room_Control_30 : Game_Control_Parent {
 					MakeSlime1 (10.2f,15.3f);
 					MakeSlime1 (10.2f,24.5f);
 					
-					for (var f = 0; f <= Doors.Length-1; f++) {
-			            Doors[f].Close = true;
+					for (var i = 0; i <= Doors.Length-1; i++) {
+			            Doors[i].Close = true;
 					}
 					
 			        Made = true;
@@ -36,8 +36,8 @@ public class Level_002_Room_Control_30 : Game_Control_Parent {
 				
 			if (Variables.AllEnemies == 0 && Made) {
 				
-				for (var f = 0; f <= Doors.Length-1; f++) {
-			         Doors[f].Open = true;
+				for (var i = 0; i <= Doors.Length-1; i++) {
+			         Doors[i].Open = true;
 				}
 				
 				Destroy (gameObject);

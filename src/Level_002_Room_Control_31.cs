@@ -27,8 +27,8 @@ public class Level_002_Room_Control_31 : Game_Control_Parent {
 					
 					MakeArcher1(15f,8.8f,1);
 					
-					for (var f = 0; f <= Doors.Length-1; f++) {
-			            Doors[f].Close = true;
+					for (var i = 0; i <= Doors.Length-1; i++) {
+			            Doors[i].Close = true;
 					}
 		
 			        Made = true;
@@ -41,8 +41,8 @@ public class Level_002_Room_Control_31 : Game_Control_Parent {
 				
 			if (Variables.AllEnemies == 0 && Made) {
 				
-				for (var f = 0; f <= Doors.Length-1; f++) {
-			         Doors[f].Open = true;
+				for (var i = 0; i <= Doors.Length-1; i++) {
+			         Doors[i].Open = true;
 				}
 				
 				Destroy (gameObject);

@@ -34,8 +34,8 @@ public class Level_002_Room_Control_32 : Game_Control_Parent {
 					MakeSlime (38.2f,12.1f);
 					MakeSlime (42.1f,16.2f);
 
-					for (var f = 0; f <= Doors.Length-1; f++) {
-			            Doors[f].Close = true;
+					for (var i = 0; i <= Doors.Length-1; i++) {
+			            Doors[i].Close = true;
 					}
 					
 			        Made = true;
@@ -48,8 +48,8 @@ public class Level_002_Room_Control_32 : Game_Control_Parent {
 			
 			if (Variables.AllEnemies == 0 && Made) {
 				
-				for (var f = 0; f <= Doors.Length-1; f++) {
-			         Doors[f].Open = true;
+				for (var i = 0; i <= Doors.Length-1; i++) {
+			         Doors[i].Open = true;
 				}
 				
 				Destroy (gameObject);

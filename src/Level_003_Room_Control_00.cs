@@ -22,8 +22,8 @@ public class Level_003_Room_Control_00 : Game_Control_Parent {
 					MakeSlime2 (9.4f,11.3f);
 					MakeSlime2 (9.4f,4.2f);
 					
-					for (var f = 0; f <= Doors.Length-1; f++) {
-			            Doors[f].Close = true;
+					for (var i = 0; i <= Doors.Length-1; i++) {
+			            Doors[i].Close = true;
 					}
 				
 			        Made = true;
@@ -35,8 +35,8 @@ public class Level_003_Room_Control_00 : Game_Control_Parent {
 				
 			if (Variables.AllEnemies == 0 && Made) {
 				
-				for (var f = 0; f <= Doors.Length-1; f++) {
-			         Doors[f].Open = true;
+				for (var i = 0; i <= Doors.Length-1; i++) {
+			         Doors[i].Open = true;
 				}
 				
 				Destroy (gameObject);

@@ -17,8 +17,8 @@ public class Level_003_Room_Control_01 : Game_Control_Parent {
 					MakeSlime2 (17.1f,8.8f);
 					MakeSlime2 (22.5f,13.8f);
 					
-					for (var f = 0; f <= Doors.Length-1; f++) {
-			            Doors[f].Close = true;
+					for (var i = 0; i <= Doors.Length-1; i++) {
+			            Doors[i].Close = true;
 					}
 				
 			        Made = true;
@@ -30,8 +30,8 @@ public class Level_003_Room_Control_01 : Game_Control_Parent {
 				
 			if (Variables.AllEnemies == 0 && Made) {
 				
-				for (var f = 0; f <= Doors.Length-1; f++) {
-			         Doors[f].Open = true;
+				for (var i = 0; i <= Doors.Length-1; i++) {
+			         Doors[i].Open = true;
 				}
 				
 				Destroy (gameObject);

@@ -19,8 +19,8 @@ public class Level_003_Room_Control_02 : Game_Control_Parent {
 					MakeSlime2 (30.9f,8f);
 					MakeSlime2 (35.2f,12.9f);
 					
-					for (var f = 0; f <= Doors.Length-1; f++) {
-			            Doors[f].Close = true;
+					for (var i = 0; i <= Doors.Length-1; i++) {
+			            Doors[i].Close = true;
 					}
 				
 			        Made = true;
@@ -32,8 +32,8 @@ public class Level_003_Room_Control_02 : Game_Control_Parent {
 				
 			if (Variables.AllEnemies == 0 && Made) {
 				
-				for (var f = 0; f <= Doors.Length-1; f++) {
-			         Doors[f].Open = true;
+				for (var i = 0; i <= Doors.Length-1; i++) {
+			         Doors[i].Open = true;
 				}
 				
 				Destroy (gameObject);

@@ -14,8 +14,8 @@ public class Level_003_Room_Control_03 : Game_Control_Parent {
 				
 					MakeKnight2 (33f,34.7f);
 					
-					for (var f = 0; f <= Doors.Length-1; f++) {
-			            Doors[f].Close = true;
+					for (var i = 0; i <= Doors.Length-1; i++) {
+			            Doors[i].Close = true;
 					}
 				
 			        Made = true;
@@ -27,8 +27,8 @@ public class Level_003_Room_Control_03 : Game_Control_Parent {
 				
 			if (Variables.AllEnemies == 0 && Made) {
 				
-				for (var f = 0; f <= Doors.Length-1; f++) {
-			         Doors[f].Open = true;
+				for (var i = 0; i <= Doors.Length-1; i++) {
+			         Doors[i].Open = true;
 				}
 				
 				Destroy (gameObject);

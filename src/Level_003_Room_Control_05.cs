@@ -24,8 +24,8 @@ public class Level_003_Room_Control_05 : Game_Control_Parent {
 					
 					MakeSlime2 (9.3f,36.4f);
 					
-					for (var f = 0; f <= Doors.Length-1; f++) {
-			            Doors[f].Close = true;
+					for (var i = 0; i <= Doors.Length-1; i++) {
+			            Doors[i].Close = true;
 					}
 				
 			        Made = true;
@@ -37,8 +37,8 @@ public class Level_003_Room_Control_05 : Game_Control_Parent {
 				
 			if (Variables.AllEnemies == 0 && Made) {
 				
-				for (var f = 0; f <= Doors.Length-1; f++) {
-			         Doors[f].Open = true;
+				for (var i = 0; i <= Doors.Length-1; i++) {
+			         Doors[i].Open = true;
 				}
 				
 				Destroy (gameObject);
