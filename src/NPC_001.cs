@@ -310,8 +310,8 @@ void OnGUI () {
                                         WhichAttack = 0;
                     Page--;
                     Clear ();
+                    ResetButtons (0);
                 }
-                ResetButtons (0);
             }
 //Button Right
             if (GUI.Button (new Rect (Screen.width/2 - Screen.width/26f,Screen.height/2 + Screen.height/13.5f,Screen.width/18f,Screen.height/18f),"",RightArrow)) {
@@ -321,8 +321,8 @@ void OnGUI () {
                                         WhichAttack = 0;
                     Page++;
                     Clear ();
+                    ResetButtons (1);
                 }
-                ResetButtons (1);
             }
 //BUY  
             if (GUI.Button (new Rect (Screen.width/2 - Screen.width/3.9f,Screen.height/2 + Screen.height/5,Screen.width/3.67f,Screen.height/9.8f),TextPack.BuyStr,BuyBut)) {
