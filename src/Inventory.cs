@@ -557,6 +557,7 @@ public class Inventory : MonoBehaviour {
 		Destroy(ExisInventoryBG.gameObject);
 		Variables.BlockMovement = false;
 		Variables.HideGUI = false;
+		WhichAttack = 0;
 		if(ExistingWep != null)
 		{
 			Destroy(ExistingWep.gameObject);
