@@ -215,7 +215,7 @@ public class Boss_001 : Enemy {
 
 	void SaveInArray ()
 	{
-		for (int a = 0; a <= 13; a++) 
+		for (int a = 0; a <= 11; a++) 
 		{
 			if (CrEnemies[a] == null) 
 			{
