@@ -27,7 +27,6 @@ public class Stairs : MonoBehaviour {
         time += Time.deltaTime;
         Plane.GetComponent<MeshRenderer>().enabled = true;
         Plane.GetComponent<MeshRenderer>().material.color = new Color(0, 0, 0, Plane.GetComponent<MeshRenderer>().material.color.a + 0.05f);
-        time += Time.deltaTime;
         if (time >= 1f) {
             PlayerPrefs.SetInt("HP", Variables.HP);
             PlayerPrefs.SetInt("WhereAppear", WhereAppear);

@@ -134,7 +134,7 @@ public class LevelTests : GameTest
         Engine.Run(0.3f);
         Assert.True(stairs.Plane.GetComponent<MeshRenderer>().material.color.a > 0.3f);
         Assert.Empty(World.Loaded);
-        Engine.Run(0.3f);
+        Engine.Run(0.7f);
         Assert.Equal(new[] { 12 }, World.Loaded);
         Assert.Equal(33, PlayerPrefs.GetInt("HP"));
         Assert.Equal(1, PlayerPrefs.GetInt("WhereAppear"));
