@@ -15,6 +15,7 @@ public class Chest : Objects {
     public int WhatAdd;
     public int WeaponNumber;
     public Sprite Opened;
+    private bool Touching;
 
 	void Start () {
         if (PlayerPrefs.GetInt("AddWeap") % (10 * WhatAdd) >= WhatAdd) {
@@ -29,16 +30,20 @@ public class Chest : Objects {
 	}
 
 	void Update () {
-	    
-	}
-
-    void OnCollisionStay2D(Collision2D Collision) {
-        if (Input.GetKeyUp("x") && !IsOpened) {
+        if (Input.GetKeyUp("x") && Touching && !IsOpened) {
             GetComponent<AudioSource>().Play();
             IsOpened = true;
             gameObject.GetComponent<SpriteRenderer>().sprite = Opened;
             gui = true;
         }
+	}
+
+    void OnCollisionStay2D(Collision2D Collision) {
+        Touching = true;
+    }
+
+    void OnCollisionExit2D(Collision2D Collision) {
+        Touching = false;
     }
 
     void OnGUI() {
