@@ -49,7 +49,7 @@ public class Chest : Objects {
     void OnGUI() {
         Style2.fontSize = (Screen.width + Screen.height)/54;
         if (gui) {
-            timetext += Time.deltaTime;
+            if (Event.current.type == EventType.Repaint) timetext += Time.deltaTime;
 
             if (RealText.Length < WhichText.Length && timetext>=0.05f) {
                 RealText += WhichText[LetterNumber];

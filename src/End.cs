@@ -9,7 +9,7 @@ public class End : MonoBehaviour {
     public Text_Pack_000 TextPack;
 
     void OnGUI() {
-        time += Time.deltaTime;
+        if (Event.current.type == EventType.Repaint) time += Time.deltaTime;
 
         Style.fontSize = (Screen.width + Screen.height) / 20;
         GUI.Label(new Rect(Screen.width / 4, Screen.height / 3, Screen.width / 1.4f, Screen.height / 6), TextPack.End_000, Style);
@@ -26,7 +26,7 @@ public class End : MonoBehaviour {
             GUI.Label(new Rect(Screen.width / 4, Screen.height / 2f, Screen.width / 1.4f, Screen.height / 6), TextPack.End_003, Style);
         }
 
-        if (time >= 18) {
+        if (time >= 18 && Event.current.type == EventType.Repaint) {
             Hourglass.GetComponent<SpriteRenderer>().color = new Color(Style.normal.textColor.r - Time.deltaTime / 2, Style.normal.textColor.g - Time.deltaTime / 2, Style.normal.textColor.b - Time.deltaTime / 2, Style.normal.textColor.a - Time.deltaTime / 2);
             Style.normal.textColor = new Color(Style.normal.textColor.r - Time.deltaTime / 2, Style.normal.textColor.g - Time.deltaTime / 2, Style.normal.textColor.b - Time.deltaTime / 2, Style.normal.textColor.a);
 

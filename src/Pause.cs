@@ -73,8 +73,8 @@ public class Pause : MonoBehaviour {
 		Style4.fontSize = (Screen.width + Screen.height) / 40;
 		if(gui)
 		{
-			wait += Time.deltaTime;
-			timetext += Time.deltaTime;
+			if (Event.current.type == EventType.Repaint) wait += Time.deltaTime;
+			if (Event.current.type == EventType.Repaint) timetext += Time.deltaTime;
 			if(RealText.Length < WhichText.Length && timetext >= 0.05f)
 			{
 				RealText += WhichText[LetterNumber];

@@ -39,7 +39,7 @@ public class SavePoint : Objects {
         Style2.fontSize = (Screen.width + Screen.height) / 54;
         Style4.fontSize = (Screen.width + Screen.height) / 40;
         if (gui) {
-            timetext += Time.deltaTime;
+            if (Event.current.type == EventType.Repaint) timetext += Time.deltaTime;
 
             if (RealText.Length < WhichText.Length && timetext >= 0.05f) {
                 RealText += WhichText[LetterNumber];

@@ -1,5 +1,5 @@
 // A stand-in for the Unity engine: immediate-mode GUI calls recorded as data for the host to read
-// (nothing is drawn), GUIStyle and Screen.
+// (nothing is drawn), the GUI event, GUIStyle and Screen.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -24,6 +24,15 @@ namespace UnityEngine
     public class GUISkin
     {
         public GUISettings settings = new GUISettings();
+    }
+
+    // The event that OnGUI is handling. The stand-in runs OnGUI once a frame, as the repaint.
+    public enum EventType { Repaint }
+
+    public class Event
+    {
+        public static readonly Event current = new Event();
+        public EventType type = EventType.Repaint;
     }
 
     public static class Screen
