@@ -39,8 +39,10 @@ public class HP_Restore : Objects {
     void OnGUI() {
         Style2.fontSize = (Screen.width + Screen.height) / 54;
         if (gui) {
-            if (Event.current.type == EventType.Repaint) wait += Time.deltaTime;
-            if (Event.current.type == EventType.Repaint) timetext += Time.deltaTime;
+            if (Event.current.type == EventType.Repaint) {
+                wait += Time.deltaTime;
+                timetext += Time.deltaTime;
+            }
 
             if (RealText.Length < WhichText.Length && timetext >= 0.05f) {
                 RealText += WhichText[LetterNumber];

@@ -30,8 +30,10 @@ public class NPC : Being {
 	public void ShowGUI () {
 		Style2.fontSize = (Screen.width + Screen.height) / 54;
 		if (gui) {
-			if (Event.current.type == EventType.Repaint) wait += Time.deltaTime;
-			if (Event.current.type == EventType.Repaint) timetext += Time.deltaTime;
+			if (Event.current.type == EventType.Repaint) {
+				wait += Time.deltaTime;
+				timetext += Time.deltaTime;
+			}
 
 			if (RealText.Length < WhichText[Page].Length && timetext >= 0.05f) {
 				RealText += WhichText[Page][LetterNumber];

@@ -73,8 +73,11 @@ public class Pause : MonoBehaviour {
 		Style4.fontSize = (Screen.width + Screen.height) / 40;
 		if(gui)
 		{
-			if (Event.current.type == EventType.Repaint) wait += Time.deltaTime;
-			if (Event.current.type == EventType.Repaint) timetext += Time.deltaTime;
+			if(Event.current.type == EventType.Repaint)
+			{
+				wait += Time.deltaTime;
+				timetext += Time.deltaTime;
+			}
 			if(RealText.Length < WhichText.Length && timetext >= 0.05f)
 			{
 				RealText += WhichText[LetterNumber];
